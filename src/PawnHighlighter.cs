@@ -61,7 +61,7 @@ namespace PawnDev
 				"#if",
 				"#include",
 				"#line",
-				"#pragme",
+				"#pragma",
 				"#section",
 				"#tryinclude",
 				"#undef",
